@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace Torvavio.UI.Panels
+{
+    public class AddNewContactList : UserControl
+    {
+    }
+}

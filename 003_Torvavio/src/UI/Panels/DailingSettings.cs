@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace Torvavio.UI.Panels
+{
+    public class DailingSettings : UserControl
+    {
+        /// <summary>
+        /// The dialing line, 1 or 2, that this screen serves.
+        /// </summary>
+        private readonly int line;
+
+        public DailingSettings(int line)
+        {
+            this.line = line;
+        }
+    }
+}
