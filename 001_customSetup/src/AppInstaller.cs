@@ -82,6 +82,10 @@ namespace customSetup
         // Install-time: remove the old DB
         protected override void OnBeforeInstall(IDictionary stateSaver)
         {
+            if (!IsDotNetDesktopRuntimeInstalled())
+            {
+                InstallDotNetRuntime();
+            }
             // The existence check also covers a missing app folder, where File.Delete would throw
             // instead of doing nothing.
             if (File.Exists(DbPath))
