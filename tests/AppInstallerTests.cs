@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
-using customSetup;
 using Microsoft.Win32;
 using Xunit;
 
