@@ -51,17 +51,19 @@ namespace customSetup
 
             if (File.Exists(runtimePath))
             {
-                var proc = new Process
+                using (var proc = new Process
                 {
                     StartInfo = {
                         FileName = runtimePath,
                         Arguments = "/quiet /norestart",
                         UseShellExecute = true
                     }
-                };
-                proc.Start();
-                // Blocks until the runtime installer exits; its exit code is not read.
-                proc.WaitForExit();
+                })
+                {
+                    proc.Start();
+                    // Blocks until the runtime installer exits; its exit code is not read.
+                    proc.WaitForExit();
+                }
             }
             else
             {
